@@ -1,0 +1,10 @@
+using System;
+
+namespace PropLibrary
+{
+    public class ClassProp
+    {
+        public int iLeadIn_Color;
+        public int iRough_Color;
+    }
+}
