@@ -50,6 +50,17 @@ namespace NcEdit_1.Tests
             return globFeatElm;
         }
 
+        public static double[] Values(ClassVar.FeatElments[] globFeatElm, Func<ClassVar.FeatElments, double> dbValue)
+        {
+            double[] dbValues = new double[globFeatElm[0].Index + 1];
+
+            for (int i = 0; i <= globFeatElm[0].Index; i++)
+            {
+                dbValues[i] = dbValue(globFeatElm[i]);
+            }
+            return dbValues;
+        }
+
         public static ClassNcEdit_1.dataNcEdit_1 Settings(int IndexPt1, int IndexPt2, int IndexMod)
         {
             ClassNcEdit_1.dataNcEdit_1 infNcEdit_1 = new ClassNcEdit_1.dataNcEdit_1();

@@ -1454,7 +1454,6 @@ namespace NcEdit_1
                     }
                 }
             }
-            CopyElment(globTemp[IndexElm - 2], globTemp[IndexElm]);
             globTemp[0].iSkip = 2;
             IndexCurr = IndexElm;
         }
