@@ -1,5 +1,3 @@
-using System;
-
 namespace PropLibrary
 {
     public class ClassProp

@@ -54,7 +54,7 @@ namespace NcEdit_1.Tests
         }
 
         [Fact]
-        public void FormNcEdit_1_Turning_DisablesTheYFieldsAndClearsAlongX()
+        public void FormNcEdit_1_TurningMode1_DisablesTheYFields_ClearsAlongX_AndKeepsFastMoves()
         {
             ClassVar.FeatElments[] globFeatElm = TestPath.Build();
             ClassNcEdit_1.dataNcEdit_1 infNcEdit_1 = TestPath.Settings(2, 5, 1);
@@ -69,6 +69,7 @@ namespace NcEdit_1.Tests
             PressOk(formDialog);
 
             Assert.Equal(1, globFeatElm[0].iClear_Dir);
+            Assert.False(infNcEdit_1.bFast2Feed);
         }
 
         [Fact]
