@@ -51,6 +51,22 @@ namespace NcEdit_1.Tests
         }
 
         [Fact]
+        public void UpdateElments_Mode2_EndingAtAnArc_TurnsTheArcIntoAFeedMoveAfterTheRapid()
+        {
+            ClassVar.FeatElments[] globFeatElm = TestPath.Build();
+            ClassProp globData = new ClassProp();
+            globData.iLeadIn_Color = 4;
+            globData.iRough_Color = 6;
+
+            ClassNcEdit_1.UpdateElments(ref globFeatElm, TestPath.Settings(2, 4, 2), globData);
+
+            Assert.Equal(new[] { "GOTO_RAPID", "GOTO_FEED" }, new[] { globFeatElm[5].sTitle, globFeatElm[6].sTitle });
+            Assert.Equal(new[] { 30.0, 10, 127, 30, 10, 0 }, new[] { globFeatElm[5].dbX, globFeatElm[5].dbY, globFeatElm[5].dbZ, globFeatElm[6].dbX, globFeatElm[6].dbY, globFeatElm[6].dbZ });
+            Assert.Equal(new[] { 30.0, 10 }, new[] { globFeatElm[6].dbXl, globFeatElm[6].dbYl });
+            Assert.Equal(new[] { 6, 4 }, new[] { globFeatElm[5].iColorOri, globFeatElm[6].iColor });
+        }
+
+        [Fact]
         public void UpdateElments_Mode3_TurnsTheStretchIntoOneFeedMove()
         {
             ClassVar.FeatElments[] globFeatElm = TestPath.Build();
@@ -192,6 +208,20 @@ namespace NcEdit_1.Tests
             Assert.Equal(2, globFeatElm[7].Dir_Arc);
             Assert.Equal(new[] { 30.0, 10, 20, 0 }, new[] { globFeatElm[7].dbXl, globFeatElm[7].dbYl, globFeatElm[7].dbXe, globFeatElm[7].dbYe });
             Assert.Equal(new[] { "GOTO_RAPID", "GOTO_RAPID" }, new[] { globFeatElm[10].sTitle, globFeatElm[11].sTitle });
+        }
+
+        [Fact]
+        public void ReverseAllElment_WithAnArcBeforeTheSecondPoint_AddsAMoveToTheArcEnd()
+        {
+            ClassVar.FeatElments[] globFeatElm = TestPath.Build();
+
+            ClassNcEdit_1.ReverseAllElment(ref globFeatElm, 2, 5);
+
+            Assert.Equal(new[] { 0.0, 0, 10, 10, 30, 30, 30, 20, 20, 10, 10, 30, 30, 30, 30 }, TestPath.Values(globFeatElm, e => e.dbX));
+            Assert.Equal(new[] { 0.0, 0, 0, 0, 20, 20, 10, 0, 0, 0, 0, 20, 20, 30, 30 }, TestPath.Values(globFeatElm, e => e.dbY));
+            Assert.Equal("GOTO_FEED", globFeatElm[6].sTitle);
+            Assert.Equal(2, globFeatElm[7].Dir_Arc);
+            Assert.Equal(2, globFeatElm[0].iSkip);
         }
     }
 }

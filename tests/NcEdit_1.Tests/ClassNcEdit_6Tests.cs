@@ -64,6 +64,28 @@ namespace NcEdit_1.Tests
         }
 
         [Fact]
+        public void UpdateElments_TrimFromAnArc_WithLeadIn_InsertsAnArcTangentToIt()
+        {
+            ClassVar.FeatElments[] globFeatElm = TestPath.Build();
+            ClassNcEdit_1.dataNcEdit_1 infNcEdit_1 = TestPath.Settings(0, 0, 2);
+            infNcEdit_1.iLeadInOut = 1;
+            infNcEdit_1.fRadLeadInOut = 5;
+
+            ClassNcEdit_6.UpdateElments(0, infNcEdit_1, false, ref globFeatElm, Extra(globFeatElm), 2, 0, 4, 7, "", false, "");
+
+            int iLeadIn = globFeatElm[0].Index - 7;
+            Assert.True(iLeadIn > 2);
+            for (int i = 5; i < 5 + iLeadIn; i++)
+            {
+                Assert.Equal(4, globFeatElm[i].iGoingDown);
+                Assert.False(globFeatElm[i].bDel);
+                Assert.Equal(5, Math.Sqrt(Math.Pow(globFeatElm[i].dbX - 35, 2) + Math.Pow(globFeatElm[i].dbY - 10, 2)), 6);
+            }
+            Assert.Equal("CIRCLE", globFeatElm[4].sTitle);
+            Assert.Equal(new[] { 1.0, 1, 1 }, new[] { globFeatElm[5 + iLeadIn], globFeatElm[6 + iLeadIn], globFeatElm[7 + iLeadIn] }.Select(e => e.bDel ? 1.0 : 0));
+        }
+
+        [Fact]
         public void UpdateElments_TrimByXValue_DeletesThePointsOnTheTrimmedSide()
         {
             ClassVar.FeatElments[] globFeatElm = TestPath.Build();
