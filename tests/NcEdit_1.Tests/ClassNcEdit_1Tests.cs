@@ -1,4 +1,3 @@
-using System;
 using LibraryCL;
 using PropLibrary;
 using Xunit;
@@ -7,11 +6,6 @@ namespace NcEdit_1.Tests
 {
     public class ClassNcEdit_1Tests
     {
-        private static double Distance(ClassVar.FeatElments globFeatElm, double dbX, double dbY)
-        {
-            return Math.Sqrt(Math.Pow(globFeatElm.dbX - dbX, 2) + Math.Pow(globFeatElm.dbY - dbY, 2));
-        }
-
         [Fact]
         public void UpdateElments_Mode1_LiftsTheStretchAndInsertsTheRapidMoves()
         {
@@ -114,13 +108,13 @@ namespace NcEdit_1.Tests
                 if (globFeatElm[i].iGoingDown == 4)
                 {
                     iLeadIn++;
-                    Assert.Equal(5, Distance(globFeatElm[i], 10, 5), 6);
+                    Assert.Equal(5, TestPath.Distance(globFeatElm[i], 10, 5), 6);
                     Assert.Equal(0, globFeatElm[i].dbZ, 6);
                 }
                 if (globFeatElm[i].iGoingDown == 5)
                 {
                     iLeadOut++;
-                    Assert.Equal(5, Distance(globFeatElm[i], 25, 20), 6);
+                    Assert.Equal(5, TestPath.Distance(globFeatElm[i], 25, 20), 6);
                 }
             }
             Assert.True(iLeadIn > 2);

@@ -55,7 +55,7 @@ namespace NcEdit_1.Tests
             for (int i = 4; i < 4 + iLeadOut; i++)
             {
                 Assert.Equal(5, globFeatElm[i].iGoingDown);
-                Assert.Equal(5, Math.Sqrt(Math.Pow(globFeatElm[i].dbX - dbCx, 2) + Math.Pow(globFeatElm[i].dbY - dbCy, 2)), 6);
+                Assert.Equal(5, TestPath.Distance(globFeatElm[i], dbCx, dbCy), 6);
             }
             Assert.Equal(new[] { 0.0, 1, 1, 0 }, new[] { globFeatElm[0], globFeatElm[1], globFeatElm[2], globFeatElm[3] }.Select(e => e.bDel ? 1.0 : 0));
             Assert.Equal("GOTO_RAPID", globFeatElm[3].sTitle);
@@ -79,7 +79,7 @@ namespace NcEdit_1.Tests
             {
                 Assert.Equal(4, globFeatElm[i].iGoingDown);
                 Assert.False(globFeatElm[i].bDel);
-                Assert.Equal(5, Math.Sqrt(Math.Pow(globFeatElm[i].dbX - 35, 2) + Math.Pow(globFeatElm[i].dbY - 10, 2)), 6);
+                Assert.Equal(5, TestPath.Distance(globFeatElm[i], 35, 10), 6);
             }
             Assert.Equal("CIRCLE", globFeatElm[4].sTitle);
             Assert.Equal(new[] { 1.0, 1, 1 }, new[] { globFeatElm[5 + iLeadIn], globFeatElm[6 + iLeadIn], globFeatElm[7 + iLeadIn] }.Select(e => e.bDel ? 1.0 : 0));

@@ -61,6 +61,11 @@ namespace NcEdit_1.Tests
             return dbValues;
         }
 
+        public static double Distance(ClassVar.FeatElments globFeatElm, double dbX, double dbY)
+        {
+            return Math.Sqrt(Math.Pow(globFeatElm.dbX - dbX, 2) + Math.Pow(globFeatElm.dbY - dbY, 2));
+        }
+
         public static ClassNcEdit_1.dataNcEdit_1 Settings(int IndexPt1, int IndexPt2, int IndexMod)
         {
             ClassNcEdit_1.dataNcEdit_1 infNcEdit_1 = new ClassNcEdit_1.dataNcEdit_1();

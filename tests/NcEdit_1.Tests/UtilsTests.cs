@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using LibraryCL;
-using NcEdit_1;
 using Xunit;
 
 namespace NcEdit_1.Tests
