@@ -277,9 +277,9 @@ namespace NcEdit_1 {
             int i, k;
             string[] sDatOut = { "", "", "", "" };
 
-            i = iMax;
-            k = 0;
-            while (i >= 0) {
+            i = IndexPt2 - 1;
+            k = IndexPt1;
+            while (i >= IndexPt1) {
                 FeatElmRes[k] = new LibraryCL.ClassVar.FeatElments();
                 FeatElmRes[k].PreSet();
                 ClassNcEdit_1.SetSelectPoint(globFeatElm, i, FeatElmRes[k]);

@@ -100,19 +100,21 @@ namespace NcEdit_1.Tests
             ClassVar.FeatElments[] globFeatElm = TestPath.Build();
 
             formNcEdit_3 formDialog = new formNcEdit_3();
-            formDialog.InputDATA(globFeatElm, TestPath.Settings(1, 7, 2), new double[10]);
+            formDialog.InputDATA(globFeatElm, TestPath.Settings(2, 5, 2), new double[10]);
             Field<CheckBox>(formDialog, "checkBoxReverse").Checked = true;
             PressOk(formDialog);
 
-            Assert.Equal("GOTO", globFeatElm[1].sTitle);
-            Assert.Equal(30, globFeatElm[1].dbY);
-            Assert.Equal("GOTO_FEED", globFeatElm[3].sTitle);
-            Assert.Equal(10, globFeatElm[3].dbY);
-            Assert.Equal("CIRCLE", globFeatElm[4].sTitle);
-            Assert.Equal(2, globFeatElm[4].Dir_Arc);
-            Assert.Equal(20, globFeatElm[4].dbXe);
-            Assert.Equal(0, globFeatElm[4].dbYe);
-            Assert.Equal(10, globFeatElm[5].dbX);
+            Assert.Equal("GOTO_FEED", globFeatElm[1].sTitle);
+            Assert.Equal(0, globFeatElm[1].dbX);
+            Assert.Equal("GOTO_FEED", globFeatElm[2].sTitle);
+            Assert.Equal(30, globFeatElm[2].dbX);
+            Assert.Equal(10, globFeatElm[2].dbY);
+            Assert.Equal("CIRCLE", globFeatElm[3].sTitle);
+            Assert.Equal(2, globFeatElm[3].Dir_Arc);
+            Assert.Equal(20, globFeatElm[3].dbXe);
+            Assert.Equal(0, globFeatElm[3].dbYe);
+            Assert.Equal(10, globFeatElm[4].dbX);
+            Assert.Equal(20, globFeatElm[5].dbY);
         }
 
         [Fact]
