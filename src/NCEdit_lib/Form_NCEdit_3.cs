@@ -319,7 +319,7 @@ namespace NcEdit_1 {
                     FeatElmBuf[k].dbZ = FeatElmBuf[k].dbZe = FeatElmRes[i].dbZl;
                     FeatElmBuf[k].dbCk *= -1.0;
                     ClassNcEdit_1.SetSelectPoint(FeatElmBuf, 0, globFeatElm[i]);
-                    ClassNcEdit_1.SetSelectPoint(FeatElmBuf, 1, globFeatElm[iCircle_s]);
+                    if (iCircle_s < IndexPt2) ClassNcEdit_1.SetSelectPoint(FeatElmBuf, 1, globFeatElm[iCircle_s]);
                     sDatOut[0] = "Xl = " + globFeatElm[i].dbXl + " Yl = " + globFeatElm[i].dbYl + " Zl = " + globFeatElm[i].dbZl + " X  = " + globFeatElm[i].dbX + " Y  = " + globFeatElm[i].dbY + " Z  = " + globFeatElm[i].dbZ + " I=" + i;
                     sDatOut[1] = "Xl = " + globFeatElm[iCircle_s].dbXl + " Yl = " + globFeatElm[iCircle_s].dbYl + " Zl = " + globFeatElm[iCircle_s].dbZl + " Xe = " + globFeatElm[iCircle_s].dbXe + " Ye = " + globFeatElm[iCircle_s].dbYe + " Ze = " + globFeatElm[iCircle_s].dbZe + " Ck = " + globFeatElm[iCircle_s].dbCk + " J=" + iCircle_s;
                     sDatOut[2] = sDatOut[0] + "\n " + sDatOut[1];

@@ -208,6 +208,7 @@ namespace NcEdit_1
 				this.fDist[0] = this.infNcEdit_1.fZclear;
 				this.textBoxDist.Text = this.fDist[0].ToString();
 				this.radioButtonMod_1.Checked = true;
+				this.radioButtonMod_1_CheckedChanged(this.radioButtonMod_1, EventArgs.Empty);
 				this.pictureBoxNCEDIT_1.Image = Resources.nc_edit_t1;
 				this.infNcEdit_1.IndexMod = 1;
 				this.infNcEdit_1.bFast2Feed = false;
@@ -285,7 +286,7 @@ namespace NcEdit_1
 			}
 			if (this.iModeMach == 1)
 			{
-				this.pictureBoxNCEDIT_1.Image = Resources.nc_edit_t2;
+				this.pictureBoxNCEDIT_1.Image = (Image)Resources.ResourceManager.GetObject("nc_edit_t" + this.infNcEdit_1.IndexMod);
 				this.textBoxCoord_Y1.Enabled = false;
 				this.textBoxAng_A1.Enabled = false;
 				this.textBoxAng_B1.Enabled = false;
@@ -300,7 +301,7 @@ namespace NcEdit_1
 				this.textBoxVec_K2.Enabled = false;
 				return;
 			}
-			this.pictureBoxNCEDIT_1.Image = Resources.nc_edit_2;
+			this.pictureBoxNCEDIT_1.Image = (Image)Resources.ResourceManager.GetObject("nc_edit_" + this.infNcEdit_1.IndexMod);
 			this.textBoxCoord_Y1.Enabled = true;
 			this.textBoxAng_A1.Enabled = true;
 			this.textBoxAng_B1.Enabled = true;

@@ -12,6 +12,7 @@ namespace NcEdit_1.Tests
             ClassVar.FeatElments[] globFeatElm = TestPath.Build();
             ClassNcEdit_1.dataNcEdit_1 infNcEdit_1 = TestPath.Settings(5, 2, 1);
             infNcEdit_1.fZclear = 10;
+            globFeatElm[2].sPPrint[0] = "GOTO / 10, 0, 0";
 
             Assert.True(ClassNcEdit_1.UpdateElments(ref globFeatElm, infNcEdit_1, new ClassProp()));
 
@@ -26,6 +27,7 @@ namespace NcEdit_1.Tests
             Assert.Equal(30, globFeatElm[7].dbX);
             Assert.Equal(20, globFeatElm[7].dbY);
             Assert.Equal(new double[10], TestPath.Values(globFeatElm, e => e.bDel ? 1 : 0));
+            Assert.Equal(new[] { "GOTO / 10, 0, 0", "<None>" }, new[] { globFeatElm[2].sPPrint[0], globFeatElm[3].sPPrint[0] });
         }
 
         [Fact]
@@ -99,6 +101,7 @@ namespace NcEdit_1.Tests
             infNcEdit_1.fZclear = 10;
             infNcEdit_1.iLeadInOut = 1;
             infNcEdit_1.fRadLeadInOut = 5;
+            globFeatElm[0].sTitle = "GOTO_FEED";
 
             ClassNcEdit_1.UpdateElments(ref globFeatElm, infNcEdit_1, new ClassProp());
 
@@ -122,6 +125,7 @@ namespace NcEdit_1.Tests
             Assert.Equal(9 + iLeadIn + iLeadOut, globFeatElm[0].Index);
             Assert.Equal(10, globFeatElm[2].dbX);
             Assert.Equal("GOTO_RAPID", globFeatElm[3 + iLeadIn].sTitle);
+            Assert.Equal("GOTO_FEED", globFeatElm[0].sTitle);
         }
 
         [Fact]
@@ -202,6 +206,16 @@ namespace NcEdit_1.Tests
             Assert.Equal(2, globFeatElm[7].Dir_Arc);
             Assert.Equal(new[] { 30.0, 10, 20, 0 }, new[] { globFeatElm[7].dbXl, globFeatElm[7].dbYl, globFeatElm[7].dbXe, globFeatElm[7].dbYe });
             Assert.Equal(new[] { "GOTO_RAPID", "GOTO_RAPID" }, new[] { globFeatElm[10].sTitle, globFeatElm[11].sTitle });
+
+            globFeatElm = TestPath.Build();
+            globFeatElm[2].sFeedLine = "FEDRAT / 100,  IPM";
+            ClassNcEdit_1.ReverseAllElment(ref globFeatElm, 2, 6);
+
+            Assert.Equal(14, globFeatElm[0].Index);
+            Assert.Equal(new[] { 10.0, 30, 30, 30, 30 }, new[] { globFeatElm[10].dbX, globFeatElm[11].dbX, globFeatElm[12].dbX, globFeatElm[13].dbX, globFeatElm[14].dbX });
+            Assert.Equal(new[] { 50.0, 50, 50, 0, 50 }, new[] { globFeatElm[10].dbZ, globFeatElm[11].dbZ, globFeatElm[12].dbZ, globFeatElm[13].dbZ, globFeatElm[14].dbZ });
+            Assert.Equal(new[] { "GOTO_RAPID", "GOTO_RAPID" }, new[] { globFeatElm[10].sTitle, globFeatElm[11].sTitle });
+            Assert.StartsWith("==>   FEDRAT / 100,", globFeatElm[12].sFeedLine);
         }
 
         [Fact]

@@ -109,6 +109,11 @@ namespace NcEdit_1.Tests
             Assert.Equal(0, ClassNcEdit_6.GetFeatNum(globFeatElmExtra, globFeatElm, 2));
             Assert.Equal(1, ClassNcEdit_6.GetFeatNum(globFeatElmExtra, globFeatElm, 5));
             Assert.Equal(-1, ClassNcEdit_6.GetFeatNum(globFeatElmExtra, globFeatElm, 9));
+
+            globFeatElmExtra.IndexFeat = 2;
+            globFeatElmExtra.Index_Seg[1] = 1;
+            globFeatElmExtra.Index_Seg[2] = 3;
+            Assert.Equal(2, ClassNcEdit_6.GetFeatNum(globFeatElmExtra, globFeatElm, 6));
         }
     }
 }

@@ -70,6 +70,8 @@ namespace NcEdit_1.Tests
 
             Assert.Equal(1, globFeatElm[0].iClear_Dir);
             Assert.False(infNcEdit_1.bFast2Feed);
+            Assert.Equal(1, formDialog.comboBoxModEdit.SelectedIndex);
+            Assert.Equal("Delta Distance[D]", Field<Label>(formDialog, "lblDist").Text);
         }
 
         [Fact]
@@ -115,6 +117,15 @@ namespace NcEdit_1.Tests
             Assert.Equal(0, globFeatElm[3].dbYe);
             Assert.Equal(10, globFeatElm[4].dbX);
             Assert.Equal(20, globFeatElm[5].dbY);
+
+            globFeatElm = TestPath.Build();
+            formDialog = new formNcEdit_3();
+            formDialog.InputDATA(globFeatElm, TestPath.Settings(4, 6, 2), new double[10]);
+            Field<CheckBox>(formDialog, "checkBoxReverse").Checked = true;
+            PressOk(formDialog);
+
+            Assert.Equal(new[] { 30.0, 20, 30, 10, 30, 30 }, new[] { globFeatElm[4].dbX, globFeatElm[4].dbY, globFeatElm[5].dbX, globFeatElm[5].dbY, globFeatElm[6].dbX, globFeatElm[6].dbY });
+            Assert.Equal(new[] { "GOTO_FEED", "GOTO" }, new[] { globFeatElm[5].sTitle, globFeatElm[6].sTitle });
         }
 
         [Fact]

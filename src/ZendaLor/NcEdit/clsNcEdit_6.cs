@@ -348,11 +348,11 @@ namespace NcEdit_1
 	        {
 		        // Actual Feature.
 
-		        if (IndexSegment > 1)
+		        if (IndexSegment > 0)
 		        {
 			        index_1 = index_1 + globFeatElmExtra.Index_Seg[IndexSegment - 1];
 			        index_2 = index_1;
-			        iLoopNumTimes = index_1 + globFeatElmExtra.Index_Seg[IndexSegment];
+			        iLoopNumTimes = globFeatElmExtra.Index_Seg[IndexSegment];
 		        }
 
 		        for (iLoop = 0; iLoop <= iLoopNumTimes; iLoop++)

@@ -764,7 +764,7 @@ namespace NcEdit_1
                                 globFeatElm[IndexPtr].sTitle = "GOTO_RAPID";
                             }
 
-                            if (globFeatElm[0].Index > IndexPtr + 1)
+                            if (globFeatElm[0].Index >= IndexPtr + 1)
                             {
                                 if (globFeatElm[IndexPtr + 1].sTitle.StartsWith("GOTO"))
                                 {
@@ -893,7 +893,7 @@ namespace NcEdit_1
             globFeatElmNew.sModeMach = globFeatElmOri.sModeMach;
             globFeatElmNew.sOffsetDia = globFeatElmOri.sOffsetDia;
             globFeatElmNew.sOffsetFix = globFeatElmOri.sOffsetFix;
-            globFeatElmNew.sPPrint = globFeatElmOri.sPPrint;
+            globFeatElmNew.sPPrint = (String[])globFeatElmOri.sPPrint.Clone();
             globFeatElmNew.sSpin = globFeatElmOri.sSpin;
             globFeatElmNew.sSpinDirc = globFeatElmOri.sSpinDirc;
             globFeatElmNew.sSpindUnits = globFeatElmOri.sSpindUnits;
@@ -1411,7 +1411,7 @@ namespace NcEdit_1
                 string dd;
                 dd = globTemp[IndexElm - 2].sFeedLine;
 
-                Regex regexFeedLine = new Regex(@"([/.0-9]+)");
+                Regex regexFeedLine = new Regex(@"([.0-9]+)");
                 MatchCollection matchFeedLine = regexFeedLine.Matches(dd);
                 // Fill fFeedLine
                 if (matchFeedLine.Count > 0)
@@ -1432,7 +1432,7 @@ namespace NcEdit_1
                         globTemp[IndexElm].sFeedLine =
                                     "==>   FEDRAT / " + matchFeedLine[0].Value + ", TPI, Inverse-Time";
 
-                        IndexElm = IndexCurr;
+                        IndexCurr = IndexElm;
                     }
 
                     Single.TryParse(matchFeedLine[0].Value, out fFeed);
@@ -1450,7 +1450,7 @@ namespace NcEdit_1
 
                         globTemp[IndexElm].sFeedLine =
                                     "==>   FEDRAT / " + matchFeedLine[0].Value + ", IPM, Fixed";
-                        IndexElm = IndexCurr;
+                        IndexCurr = IndexElm;
                     }
                 }
             }

@@ -250,7 +250,7 @@ namespace NcEdit_1
 					}
 					else if (inx == 0)
 					{
-						globTemp[inx].sTitle = "GOTO_RAPID";
+						globTempLeadOut[inx].sTitle = "GOTO_RAPID";
 					}
 				}
 				globTemp[iIndex[0]].iGoingDown = 0;
