@@ -128,7 +128,7 @@ namespace NcEdit_1 {
                 textBoxVec_K2.Enabled = true;
             }
         }
-        void UpDate() {
+        string UpDate() {
             string errorBuf = "";
             if (LibraryCL.Utils.IsStringNumeric(textBoxDist_X.Text, "Double", ref errorBuf))
                 LibraryCL.Utils.New_Parse(textBoxDist_X.Text, ref fDist[0]);
@@ -206,10 +206,13 @@ namespace NcEdit_1 {
             else
                 infNcEdit_3.bRepeatProcess = false;
 
+            if (errorBuf != "")
+                return errorBuf;
             UpdateData();
 
             if (infNcEdit_3.bReverse)
                 MakeReverse();
+            return errorBuf;
         }
         public bool OutputDATA(LibraryCL.ClassVar.FeatElments[] globFeatElmOut,
                                ClassNcEdit_1.dataNcEdit_1 infNcEditOut_3,
@@ -224,8 +227,13 @@ namespace NcEdit_1 {
         public bool bRepeat;
 
         private void cmdOK_Click(System.Object sender, System.EventArgs e) {
-            UpDate();
+            string errorBuf = UpDate();
+            if (errorBuf != "") {
+                MessageBox.Show(errorBuf, this.Text);
+                return;
+            }
             bExit = bReturn = true;
+            this.DialogResult = DialogResult.OK;
         }
         private void btnCANCEL_Click(System.Object sender, System.EventArgs e) {
             bReturn = false;

@@ -343,7 +343,7 @@ namespace NcEdit_1
             // cmdOK
             // 
             this.cmdOK.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.cmdOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.cmdOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.cmdOK.Image = global::NcEdit_1.Properties.Resources.ok;
             resources.ApplyResources(this.cmdOK, "cmdOK");
             this.cmdOK.Name = "cmdOK";

@@ -134,8 +134,14 @@ namespace NcEdit_1
 		}
 		private void cmdOK_Click(System.Object sender, System.EventArgs e)
 		{
-			UpDate();
+			string s = UpDate();
+			if (s != "")
+			{
+				MessageBox.Show(s, this.Text);
+				return;
+			}
 			bExit = bReturn = true;
+			this.DialogResult = DialogResult.OK;
 		}
 		private void btnCANCEL_Click(System.Object sender, System.EventArgs e)
 		{
@@ -143,7 +149,7 @@ namespace NcEdit_1
 			bExit = true;
 			return;
 		}
-		private void UpDate()
+		private string UpDate()
 		{
 			string s = "";
 			if (globFeatElm[IndexCurrent].sTitle.StartsWith("CIRCLE"))
@@ -173,6 +179,7 @@ namespace NcEdit_1
 				if (Utils.IsStringNumeric(textBoxVec_Kc.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxVec_Kc.Text, ref globFeatElm[IndexCurrent].dbCk); }
 				if (Utils.IsStringNumeric(textBoxRadius.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxRadius.Text, ref globFeatElm[IndexCurrent].dbR); }
 			}
+			return s;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -237,7 +244,7 @@ namespace NcEdit_1
 			// cmdOK
 			// 
 			this.cmdOK.Cursor = global::System.Windows.Forms.Cursors.Hand;
-			this.cmdOK.DialogResult = global::System.Windows.Forms.DialogResult.OK;
+			this.cmdOK.DialogResult = global::System.Windows.Forms.DialogResult.None;
 			this.cmdOK.Image = global::NcEdit_1.Properties.Resources.ok;
 			resources.ApplyResources(this.cmdOK, "cmdOK");
 			this.cmdOK.Name = "cmdOK";

@@ -316,7 +316,7 @@ namespace NcEdit_1
 			this.textBoxVec_K2.Enabled = true;
 		}
 
-		private void UpDate()
+		private string UpDate()
 		{
 			string text = "";
 			if (this.globFeatElm[this.infNcEdit_1.IndexPt1].sTitle.StartsWith("CIRCLE"))
@@ -454,14 +454,15 @@ namespace NcEdit_1
 			if (this.radioButton_PL_X.Checked)
 			{
 				this.globFeatElm[0].iClear_Dir = 1;
-				return;
+				return text;
 			}
 			if (this.radioButton_PL_Y.Checked)
 			{
 				this.globFeatElm[0].iClear_Dir = 2;
-				return;
+				return text;
 			}
 			this.globFeatElm[0].iClear_Dir = 3;
+			return text;
 		}
 
 		public bool OutputDATA(ClassVar.FeatElments[] globFeatElmOut, ClassNcEdit_1.dataNcEdit_1 infNcEditOut_1)
@@ -536,8 +537,14 @@ namespace NcEdit_1
 
 		private void cmdOK_Click(object sender, EventArgs e)
 		{
-			this.UpDate();
+			string text = this.UpDate();
+			if (text != "")
+			{
+				MessageBox.Show(text, this.Text);
+				return;
+			}
 			this.bExit = (this.bReturn = true);
+			base.DialogResult = DialogResult.OK;
 		}
 
 		private void btnCANCEL_Click(object sender, EventArgs e)
@@ -762,7 +769,7 @@ namespace NcEdit_1
 			this.btnCANCEL.Name = "btnCANCEL";
 			this.btnCANCEL.Click += new EventHandler(this.btnCANCEL_Click);
 			this.cmdOK.Cursor = Cursors.Hand;
-			this.cmdOK.DialogResult = DialogResult.OK;
+			this.cmdOK.DialogResult = DialogResult.None;
 			this.cmdOK.Image = Resources.ok;
 			resources.ApplyResources(this.cmdOK, "cmdOK");
 			this.cmdOK.Name = "cmdOK";

@@ -203,7 +203,7 @@ namespace NcEdit_1 {
 					break;
 			}
 		}
-		private void UpDate() {
+		private string UpDate() {
 			string MyErr = "";
 			if (globFeatElm[infNcVerify.IndexPt1].sTitle.StartsWith("CIRCLE") == true) {
 				if (Utils.IsStringNumeric(textBoxCoord_X1.Text, "Double", ref MyErr) == true) {
@@ -299,6 +299,7 @@ namespace NcEdit_1 {
 			if (Utils.IsStringNumeric(textBoxAng_B2.Text, "Double", ref MyErr) == true) {
 				Utils.New_Parse(textBoxAng_B2.Text, ref globFeatElm[infNcVerify.IndexPt2].dbB);
 			}
+			return MyErr;
 		}
 
 		public bool OutputDATA(ClassVar.FeatElments[] globFeatElmOut, ClassNcEdit_1.dataNcEdit_1 infNcEditOut, ref bool bRepeatProcess, ref int iModeOut) {
@@ -321,8 +322,13 @@ namespace NcEdit_1 {
 		#endregion
 		#region ' LISTENT EVENT
 		private void cmdOK_Click(System.Object sender, System.EventArgs e) {
-			UpDate();
+			string MyErr = UpDate();
+			if (MyErr != "") {
+				MessageBox.Show(MyErr, this.Text);
+				return;
+			}
 			bExit = bReturn = true;
+			this.DialogResult = DialogResult.OK;
 		}
 		private void btnCANCEL_Click(System.Object sender, System.EventArgs e) {
 			bReturn = false;
@@ -562,7 +568,7 @@ namespace NcEdit_1 {
 			// cmdOK
 			// 
 			this.cmdOK.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.cmdOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.cmdOK.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.cmdOK.Image = global::NcEdit_1.Properties.Resources.ok;
 			resources.ApplyResources(this.cmdOK, "cmdOK");
 			this.cmdOK.Name = "cmdOK";

@@ -15,6 +15,31 @@ namespace NcEdit_1.Tests
             formDialog.Close();
         }
 
+        private static bool PressOkPastError(Form formDialog)
+        {
+            bool bShown = false;
+            Timer timerClose = new Timer();
+            timerClose.Interval = 100;
+            timerClose.Tick += (sender, e) =>
+            {
+                foreach (Form formOpen in Application.OpenForms)
+                {
+                    if (formOpen != formDialog && formOpen.Text == formDialog.Text)
+                    {
+                        bShown = true;
+                        timerClose.Stop();
+                        formOpen.Close();
+                        break;
+                    }
+                }
+            };
+            timerClose.Start();
+            formDialog.Show();
+            ((Button)formDialog.AcceptButton).PerformClick();
+            timerClose.Stop();
+            return bShown;
+        }
+
         private static T Field<T>(Form formDialog, String sName)
         {
             return (T)formDialog.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(formDialog);
@@ -33,6 +58,9 @@ namespace NcEdit_1.Tests
             Assert.Equal((30.0).ToString("#,####0.0000"), formDialog.textBoxCoord_X2.Text);
             Assert.True(infNcEdit_1.bFast2Feed);
 
+            formDialog.textBoxFeed.Text = "abc";
+            Assert.True(PressOkPastError(formDialog));
+            Assert.False(formDialog.bReturn);
             formDialog.textBoxCoord_X1.Text = "11.5";
             formDialog.textBoxCoord_Z2.Text = "-2";
             formDialog.textBoxDist.Text = "80";
@@ -83,6 +111,9 @@ namespace NcEdit_1.Tests
             formNcEdit_3 formDialog = new formNcEdit_3();
             formDialog.InputDATA(globFeatElm, TestPath.Settings(5, 2, 2), fDist);
             formDialog.textBoxDist_X.Text = "1";
+            formDialog.textBoxDist_Z.Text = "abc";
+            Assert.True(PressOkPastError(formDialog));
+            Assert.False(formDialog.bReturn);
             formDialog.textBoxDist_Z.Text = "-3";
             PressOk(formDialog);
 
@@ -160,8 +191,10 @@ namespace NcEdit_1.Tests
             formDialog.textBoxCoord_Y.Text = "";
             formDialog.textBoxCoord_Z.Text = "4";
             formDialog.textBoxRadius.Text = "7";
-            PressOk(formDialog);
+            Assert.True(PressOkPastError(formDialog));
+            formDialog.Close();
 
+            Assert.False(formDialog.bReturn);
             Assert.Equal(20, globFeatElm[3].dbX);
             Assert.Equal(0, globFeatElm[3].dbY);
             Assert.Equal(4, globFeatElm[3].dbZ);
@@ -181,6 +214,9 @@ namespace NcEdit_1.Tests
             Assert.Equal("CIRCLE", formDialog.textBoxTitle.Text);
             Assert.Equal("3", formDialog.textBoxDirection.Text);
             Assert.Equal((20.0).ToString("#,####0.0000"), formDialog.textBoxCenter_X.Text);
+            formDialog.textBoxRadius.Text = "abc";
+            Assert.True(PressOkPastError(formDialog));
+            Assert.False(formDialog.bReturn);
             formDialog.textBoxDirection.Text = "2";
             formDialog.textBoxRadius.Text = "12";
             formDialog.textBoxCoord_Y1.Text = "1";
