@@ -8,9 +8,6 @@ namespace NcEdit_1
 
     public class CalcMath
     {
-		static private string sArgs = "####0.0####";
-
-
 		public class t_COOR
 		{
 			public Double X;
@@ -54,18 +51,12 @@ namespace NcEdit_1
 
         static public double Ang2Rad(double Ang)
         {
-            double dRad = Ang;
-
-            dRad = (Ang * System.Math.PI) / 180.0;
-            return dRad;
+            return (Ang * System.Math.PI) / 180.0;
         }
 
         static public double Ang2Deg(double Ang)
         {
-            double dAng = Ang;
-
-            dAng = (Ang * 180.0) / System.Math.PI;
-            return dAng;
+            return (Ang * 180.0) / System.Math.PI;
         }
 		
 		//Start-Point
@@ -79,7 +70,6 @@ namespace NcEdit_1
             long[] iIndex = new long[] { IndexOri_Start - 2, IndexOri_Start - 1, IndexOri_Start - 0 };
 
             CalcMath.t_COOR[] t_PTa = new CalcMath.t_COOR[iMaxArc + 1];
-            String sTxt = "";
             double dRadToler = infNcEdit_1.dRadToler;
 
             for (inx = 0; inx <= iMaxArc; inx++)
@@ -94,36 +84,29 @@ namespace NcEdit_1
             ptCOOR.R = infNcEdit_1.fRadLeadInOut;
 
             ptZero.PreSet();
-			if (bLead ==  true || bLead == false)
-			{
-				ptZero.X = globTemp[iIndex[1]].dbX;
-				ptZero.Y = globTemp[iIndex[1]].dbY;
-				ptZero.Z = globTemp[iIndex[1]].dbZ + infNcEdit_1.fRadLeadInOut;
-			}
+			ptZero.X = globTemp[iIndex[1]].dbX;
+			ptZero.Y = globTemp[iIndex[1]].dbY;
+			ptZero.Z = globTemp[iIndex[1]].dbZ + infNcEdit_1.fRadLeadInOut;
 
             ptZero.A1 = 270 - dRadToler;
             ptZero.A2 = 360;
             ptZero.R = infNcEdit_1.fRadLeadInOut;
 			
-			if (bLead == true || bLead == false)
+			if (globTemp[iIndex[1]].sTitle == "CIRCLE") 
 			{
-				if (globTemp[iIndex[1]].sTitle == "CIRCLE") 
+				ptZero.Slope = Math.Atan2(globTemp[iIndex[1]].dbY - globTemp[iIndex[1]].dbCy, globTemp[iIndex[1]].dbX - globTemp[iIndex[1]].dbCx);
+				if (globTemp[iIndex[1]].Dir_Arc == 2) 
 				{
-					ptZero.Slope = Math.Atan2(globTemp[iIndex[1]].dbY - globTemp[iIndex[1]].dbCy, globTemp[iIndex[1]].dbX - globTemp[iIndex[1]].dbCx);
-					if (globTemp[iIndex[1]].Dir_Arc == 2) 
-					{
-						ptZero.Slope += Math.PI / 2;
-					}
-					else 
-					{
-						ptZero.Slope -= Math.PI / 2;
-					}
+					ptZero.Slope += Math.PI / 2;
 				}
-				else
+				else 
 				{
-					ptZero.Slope = Math.Atan2((globTemp[iIndex[1]].dbY - globTemp[iIndex[0]].dbY), (globTemp[iIndex[1]].dbX - globTemp[iIndex[0]].dbX));
+					ptZero.Slope -= Math.PI / 2;
 				}
-				sTxt = "" + Ang2Deg(ptZero.Slope) + " dY[0]=" + globTemp[iIndex[0]].dbY + " dY[1]=" + globTemp[iIndex[1]].dbY + " dX[0]=" + globTemp[iIndex[0]].dbX + " dX[1]=" + globTemp[iIndex[1]].dbX;
+			}
+			else
+			{
+				ptZero.Slope = Math.Atan2((globTemp[iIndex[1]].dbY - globTemp[iIndex[0]].dbY), (globTemp[iIndex[1]].dbX - globTemp[iIndex[0]].dbX));
 			}
 			
             iRetArc = GetPointsOnArc(infNcEdit_1.iLeadInOut, dRadToler, ptCOOR, ref t_PTa);
@@ -140,7 +123,6 @@ namespace NcEdit_1
                     globTempLeadIn[inx].iGoingDown = 4;
                     globTempLeadIn[inx].sTitle = "GOTO_FEED";
                     RotatePointsArc(infNcEdit_1.bLeadInOut[2], ptZero.Slope, ptZero, t_PTa[inx], ref globTempLeadIn[inx]);
-                    sTxt = "X=" + t_PTa[inx].X + " Y=" + t_PTa[inx].Y;
                     if (inx > 0)
                     {
                         globTempLeadIn[inx].dbXl = globTempLeadIn[inx - 1].dbX;
@@ -167,7 +149,6 @@ namespace NcEdit_1
 			long[] iIndex = new long[] { IndexOri_Start, IndexOri_Start + 1, IndexOri_Start + 2 };
 
 			CalcMath.t_COOR[] t_PTa = new CalcMath.t_COOR[iMaxArc + 1];
-			String sTxt = "";
 			double dRadToler = infNcEdit_1.dRadToler;
 
 			for (inx = 0; inx <= iMaxArc; inx++)
@@ -217,14 +198,11 @@ namespace NcEdit_1
 				{
 				    ptZero.Slope = Math.Atan2((globTemp[iIndex[2]].dbY - globTemp[iIndex[1]].dbY), (globTemp[iIndex[2]].dbX - globTemp[iIndex[1]].dbX));
 				}
-				sTxt = "" + Ang2Deg(ptZero.Slope) + " dY[2]=" + globTemp[iIndex[2]].dbY + " dY[1]=" + globTemp[iIndex[1]].dbY + " dX[2]=" + globTemp[iIndex[2]].dbX + " dX[1]=" + globTemp[iIndex[1]].dbX;
 			}
 
 			else 
 			{
 				ptZero.Slope = Math.Atan2((globTemp[iIndex[1]].dbY - globTemp[iIndex[0]].dbY), (globTemp[iIndex[1]].dbX - globTemp[iIndex[0]].dbX));
-				
-				sTxt = "" + Ang2Deg(ptZero.Slope) + " dY[2]=" + globTemp[iIndex[0]].dbY + " dY[1]=" + globTemp[iIndex[1]].dbY + " dX[2]=" + globTemp[iIndex[0]].dbX + " dX[1]=" + globTemp[iIndex[1]].dbX;
 			}
 			iRetArc = GetPointsOnArc(infNcEdit_1.iLeadInOut, dRadToler, ptCOOR, ref t_PTa);
 
@@ -241,7 +219,6 @@ namespace NcEdit_1
                     globTempLeadOut[inx].iGoingDown = 5;
 					globTempLeadOut[inx].sTitle = "GOTO_FEED";
 					RotatePointsArc(infNcEdit_1.bLeadInOut[2], ptZero.Slope, ptZero, t_PTa[inx], ref globTempLeadOut[inx]);
-					sTxt = "X=" + t_PTa[inx].X + " Y=" + t_PTa[inx].Y;
 					if (inx > 0)
 					{
 						globTempLeadOut[inx].dbXl = globTempLeadOut[inx-1].dbX;
@@ -286,18 +263,17 @@ namespace NcEdit_1
 
         static public bool CreatePointsArc(CalcMath.t_COOR centerPT, double AngS, ref CalcMath.t_COOR t_PT)
         {
-            bool bRet = true;
             t_PT.X = centerPT.R * Math.Cos(AngS);
             t_PT.Y = centerPT.R * Math.Sin(AngS);
             t_PT.Z = centerPT.Z;
-            return bRet;
+            return true;
         }
 
         static public void RotatePointsArc(Boolean bVerHorz, double AngSlope, CalcMath.t_COOR centerPT, CalcMath.t_COOR t_PT, ref LibraryCL.ClassVar.FeatElments globTemp)
         {
             CalcMath.t_COOR ptNew = new CalcMath.t_COOR();
             double RadSlope;
-            double dx, dy;
+            double dx;
 
             ptNew.PreSet();
 
@@ -325,7 +301,7 @@ namespace NcEdit_1
                 else
                     SlopeDest = 2 * Math.PI + AngSlope + SlopeBase;
 
-                RadSlope = Math.Sqrt(Math.Pow((double)ptNew.X, 2) + Math.Pow((double)ptNew.Y, 2));
+                RadSlope = Math.Sqrt(Math.Pow(ptNew.X, 2) + Math.Pow(ptNew.Y, 2));
 
                 ptNew.X = RadSlope * Math.Cos(SlopeDest);
                 ptNew.Y = RadSlope * Math.Sin(SlopeDest);
