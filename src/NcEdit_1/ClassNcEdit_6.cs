@@ -115,9 +115,8 @@ namespace NcEdit_1
                                                  ref ClassVar.FeatElments[] globFeatElm)
         {
             bool bResOk=false;
-          int iMax = globFeatElm[0].Index;
 
-	        bool[] iInsert = new bool[3];
+	        bool[] bInsert = new bool[3];
 
             int[] Lead_Index=new int[10]; //InPt, InMi, InIndex, InPt2, InMi2, InIndex2, 
                                           //OutPt, OutMi, OutIndex, OutPt2, OutMi2, OutIndex2;
@@ -129,39 +128,34 @@ namespace NcEdit_1
 
 	        for (int iLoop = IndexStart; iLoop <= IndexEnd; iLoop++)
 	        {
-		        if (iLoop > -1 &&
-			        iLoop >= IndexStart &&
-			        iLoop <= IndexEnd &&
-			        !globFeatElm[iLoop].bDel) globFeatElm[iLoop].bDel = true;
+		        if (iLoop > -1) globFeatElm[iLoop].bDel = true;
 	        }
 
 	        if (!bPos)   //from First Point To Here(Up to This Point)
 	        {
 		        if (infNcEdit_1.iLeadInOut > 0)
 		        {
-			        iInsert[1]   = true;
+			        bInsert[1]   = true;
 			        Lead_In_Out[0]  = IndexEnd;
 			        Lead_In_Out[1]  = IndexEnd+1;
 			        Lead_In_Out[3]  = IndexEnd;
 			        globFeatElm[Lead_In_Out[3]].bDel = false;
 			        CalcMath.makeLeadOut(false, Lead_In_Out[3], infNcEdit_1,
                                          ref Lead_In_Out[2], ref globFeatElm, ref fLeadOut);
-			        string sMess=(infNcEdit_1.iLeadInOut.ToString() +  " " + infNcEdit_1.fRadLeadInOut.ToString());
 			        globFeatElm[IndexStart].bDel = false;
 			        globFeatElm[Lead_In_Out[0]].dbZ = globFeatElm[0].dbZ;
 		        }
 	        }
-	        else if (bPos==true)
+	        else
 	        {
 		        if (infNcEdit_1.iLeadInOut > 0)
 		        {
-			        iInsert[0]   = true;
+			        bInsert[0]   = true;
 			        Lead_Index[0]  = IndexStart;
 			        Lead_Index[1]  = IndexStart + 1;
 			        Lead_Index[3]  = IndexStart;
 			        CalcMath.makeLeadIn(false, Lead_Index[3], infNcEdit_1,
                                         ref Lead_Index[2], ref globFeatElm, ref fLeadIn);
-			        string sMess=(infNcEdit_1.iLeadInOut.ToString() +  " " + infNcEdit_1.fRadLeadInOut.ToString());
 			        globFeatElm[IndexStart].bDel = true;
 			        globFeatElm[IndexStart].dbZ  = globFeatElm[0].dbZ;
 		        }
@@ -174,13 +168,13 @@ namespace NcEdit_1
                                 bTrimClear, dClear, globFeatElm);
 	        }
 	        // insert leadin and or leadout at the main element table.
-	        if (iInsert[0] && iInsert[1])
+	        if (bInsert[0] && bInsert[1])
 	        {		// Both true insert Leadin and leadout.
                     gFeatElmNew = globFeatElm;
                     bResOk = ClassNcEdit_1.insertLeadInOut2Main (0, Lead_Index, Lead_In_Out, 
                                                                     fLeadIn, fLeadOut, ref gFeatElmNew);
 	        }
-	        else if (iInsert[0] && !(iInsert[1]))
+	        else if (bInsert[0] && !(bInsert[1]))
 	        {		// Just insert leadin only
 		            gFeatElmNew = globFeatElm;
 		            Lead_Index[0]=IndexStart-1;
@@ -188,7 +182,7 @@ namespace NcEdit_1
 		            bResOk = ClassNcEdit_1.insertLeadInOut2Main(1, Lead_Index, Lead_In_Out, 
                                                                    fLeadIn, fLeadOut, ref gFeatElmNew);
 	        }
-	        else if (!iInsert[0] && iInsert[1])
+	        else if (!bInsert[0] && bInsert[1])
 	        {
 		        //insert leadout only
                 gFeatElmNew = globFeatElm;
@@ -197,13 +191,8 @@ namespace NcEdit_1
 	        }
 	        if (bResOk && gFeatElmNew[0].Index > 0)
 	        {
-	            globFeatElm = null;
 	            globFeatElm = gFeatElmNew;
 	        }
-
-	        gFeatElmNew = null;
-	        fLeadOut = null;
-	        fLeadIn = null;
 	        return bResOk;
         }
 	    //---------------------------------
@@ -291,7 +280,7 @@ namespace NcEdit_1
 				        IndexRapid = IndexEnd; // If Goto is last position
 			        globFeatElm[IndexRapid].sTitle = "GOTO_RAPID";
 		        }
-		        else if (bPos == true)
+		        else
 		        {
 			        IndexPt = IndexStart - 1;           // Goto position
 			        if (IndexPt < 0) IndexPt = 0;
