@@ -13,9 +13,6 @@ namespace NcEdit_1
     {
         internal int IndexCurrent = -1;
 
-        //
-        // Ori_Vars
-        //
         private static String sArgs = "####0.0####";
         public class dataNcEdit_1
         {
@@ -90,9 +87,6 @@ namespace NcEdit_1
                 return false;
             }
         }
-        //
-        // Ori_Init
-        //
 
         public static void InitGroupBoxETP(GroupBox groupBoxETP, String sTitle, int IndexCurrent)
         {
@@ -117,9 +111,6 @@ namespace NcEdit_1
             }
         }
 
-        //
-        //   Ori_Update
-        //
         public static Boolean removeSeletedPoints(FeatElments[] globFeatElm, dataNcEdit_1 infNcEdit_1)
         {
             long hh;
@@ -163,13 +154,12 @@ namespace NcEdit_1
             long hh;
             long id;
             long IndexPtr;
-            long IndexPtCurr = -1;
             Boolean bResult = false;
 
             if (infNcEdit_1.IdSelectedPts[0] > -1)
             {
                 IndexPtr = infNcEdit_1.IdSelectedPts[0];
-                for (hh = 1, IndexPtCurr = 0; hh <= IndexPtr; hh++)
+                for (hh = 1; hh <= IndexPtr; hh++)
                 {
                     id = infNcEdit_1.IdSelectedPts[hh];
                     if (globFeatElm[0].Index >= id)
@@ -177,12 +167,10 @@ namespace NcEdit_1
                         bResult = true;
                         if (globFeatElm[id].sTitle == "CIRCLE" && globFeatElm[id].bDel == false)
                         {
-                            IndexPtCurr++;
                             globFeatElm[id].dbZl = globFeatElm[id].dbZ = globFeatElm[id].dbZe = globFeatElm[id].dbZs = dZ;
                         }
                         else
                         {
-                            IndexPtCurr++;
                             globFeatElm[id].dbZl = globFeatElm[id].dbZ = dZ;
                         }
                     }
@@ -261,10 +249,6 @@ namespace NcEdit_1
             return bLeftLocation;
         }
 
-        //
-        //   Ori_MOde1,2,3
-        //
-
         static Boolean UpdateElmentsMode1(int Opt, ref FeatElments[] globFeatElm, dataNcEdit_1 infNcEdit_1, int IndexStart, int IndexEnd, ClassProp globData)
         {
             if (IndexStart == IndexEnd)
@@ -279,9 +263,9 @@ namespace NcEdit_1
             Boolean bDel = false;
             FeatElments[] globTemp = new FeatElments[i];
 
-            int IndexCurr = Convert.ToInt32(IndexStart);
+            int IndexCurr = IndexStart;
             int IndexPtAdd = 0;
-            int IndexCorner = Convert.ToInt32(IndexEnd);
+            int IndexCorner = IndexEnd;
 
             FeatElments selectPoint_1 = new FeatElments();
             FeatElments selectPoint_2 = new FeatElments();
@@ -293,7 +277,6 @@ namespace NcEdit_1
                              IndexEnd,
                              selectPoint_2);
 
-            IndexElm = 0;
             for (IndexPtr = 0, IndexElm = 0; IndexPtr <= globFeatElm[0].Index; IndexPtr++)
             {
                 if (IndexPtr == IndexStart)
@@ -354,7 +337,7 @@ namespace NcEdit_1
                         globTemp[IndexElm] = globFeatElm[IndexPtr];
                     }
                 }
-                IndexPtAdd = (IndexElm);
+                IndexPtAdd = IndexElm;
                 IndexElm++;
             }
             globTemp[IndexElm] = globTemp[IndexPtAdd];
@@ -377,9 +360,7 @@ namespace NcEdit_1
                 bLeftLocation = true;
             }
 
-            globFeatElm = null;
             globFeatElm = globTemp;
-            globTemp = null;
 
             return bLeftLocation;
         }
@@ -427,8 +408,8 @@ namespace NcEdit_1
                         if (IndexStart > 1)
                         {
                             bLeadInOut[0] = true;
-                            iLeadIn[0] = Convert.ToInt32(IndexStart) - 1;
-                            iLeadIn[1] = Convert.ToInt32(IndexStart);
+                            iLeadIn[0] = IndexStart - 1;
+                            iLeadIn[1] = IndexStart;
                             CalcMath.makeLeadIn(true,
                                                    IndexPtr,
                                                    infNcEdit_1,
@@ -445,8 +426,8 @@ namespace NcEdit_1
                         if (infNcEdit_1.iLeadInOut > 0)
                         {
                             bLeadInOut[1] = true;
-                            iLeadOut[0] = Convert.ToInt32(IndexEnd);
-                            iLeadOut[1] = Convert.ToInt32(IndexEnd) + 1;
+                            iLeadOut[0] = IndexEnd;
+                            iLeadOut[1] = IndexEnd + 1;
                             CalcMath.makeLeadOut(true,
                                                     IndexPtr,
                                                     infNcEdit_1,
@@ -649,11 +630,8 @@ namespace NcEdit_1
                 bLeftLocation = true;
             }
 
-            globTempOut = null;
             globTempOut = globTemp;
             globTempOut[0].IndexInsert = -1;
-
-            globTemp = null;
 
             return bLeftLocation;
         }
@@ -1175,11 +1153,8 @@ namespace NcEdit_1
                 bLeftLocation = true;
             }
 
-            globFeatElm = null;
             globFeatElm = globTemp;
             globFeatElm[0].IndexInsert = -1;
-
-            globTemp = null;
 
             return bLeftLocation;
         }
@@ -1320,11 +1295,8 @@ namespace NcEdit_1
                 bLeftLocation = true;
             }
 
-            globFeatElm = null;
             globFeatElm = globTemp;
             globFeatElm[0].IndexInsert = -1;
-
-            globTemp = null;
 
             return bLeftLocation;
         }
@@ -1408,17 +1380,16 @@ namespace NcEdit_1
             }
 
             {
-                string dd;
-                dd = globTemp[IndexElm - 2].sFeedLine;
+                string sFeedLine = globTemp[IndexElm - 2].sFeedLine;
 
                 Regex regexFeedLine = new Regex(@"([.0-9]+)");
-                MatchCollection matchFeedLine = regexFeedLine.Matches(dd);
+                MatchCollection matchFeedLine = regexFeedLine.Matches(sFeedLine);
                 // Fill fFeedLine
                 if (matchFeedLine.Count > 0)
                 {
                     IndexCurr = globTemp[IndexElm - 2].Index;
 
-                    if (dd.EndsWith("IPM"))
+                    if (sFeedLine.EndsWith("IPM"))
                     {
                         IndexElm++;
                         globTemp[IndexElm] = new FeatElments();
@@ -1703,10 +1674,7 @@ namespace NcEdit_1
 
             //change details
             globFeatElmExtra.Index_Seg[0] = globFeatElm[0].Index;
-            globFeatElm = null;
             globFeatElm = globTemp;
-
-            globTemp = null;
 
             return bLeftLocation;
         }
