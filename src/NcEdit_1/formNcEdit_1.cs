@@ -160,23 +160,16 @@ namespace NcEdit_1
 
 		public void InputDATA(ClassVar.FeatElments[] globFeatElmIn, string sMach, ClassNcEdit_1.dataNcEdit_1 infNcEditIn_1)
 		{
-			Array.Resize<ClassVar.FeatElments>(ref this.globFeatElm, globFeatElmIn.Length);
 			this.globFeatElm = globFeatElmIn;
 			this.infNcEdit_1 = infNcEditIn_1;
-			string a = sMach;
-			if (a != null)
+			switch (sMach)
 			{
-				if (!(a == "Milling"))
-				{
-					if (a == "Turning")
-					{
-						this.iModeMach = 1;
-					}
-				}
-				else
-				{
-					this.iModeMach = 0;
-				}
+			case "Milling":
+				this.iModeMach = 0;
+				break;
+			case "Turning":
+				this.iModeMach = 1;
+				break;
 			}
 			this.SetDefault();
 		}
@@ -318,120 +311,120 @@ namespace NcEdit_1
 
 		private string UpDate()
 		{
-			string text = "";
+			string sError = "";
 			if (this.globFeatElm[this.infNcEdit_1.IndexPt1].sTitle.StartsWith("CIRCLE"))
 			{
-				if (Utils.IsStringNumeric(this.textBoxCoord_X1.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_X1.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_X1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbXe);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Y1.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Y1.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Y1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbYe);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Z1.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Z1.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Z1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbZe);
 				}
 			}
 			else
 			{
-				if (Utils.IsStringNumeric(this.textBoxCoord_X1.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_X1.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_X1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbX);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Y1.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Y1.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Y1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbY);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Z1.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Z1.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Z1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbZ);
 				}
 			}
-			if (Utils.IsStringNumeric(this.textBoxVec_I1.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxVec_I1.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxVec_I1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbI);
 			}
-			if (Utils.IsStringNumeric(this.textBoxVec_J1.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxVec_J1.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxVec_J1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbJ);
 			}
-			if (Utils.IsStringNumeric(this.textBoxVec_K1.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxVec_K1.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxVec_K1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbK);
 			}
-			if (Utils.IsStringNumeric(this.textBoxAng_A1.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxAng_A1.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxAng_A1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbA);
 			}
-			if (Utils.IsStringNumeric(this.textBoxAng_B1.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxAng_B1.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxAng_B1.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt1].dbB);
 			}
-			if (Utils.IsStringNumeric(this.textBoxFeed.Text, "Single", ref text))
+			if (Utils.IsStringNumeric(this.textBoxFeed.Text, "Single", ref sError))
 			{
 				Utils.New_Parse(this.textBoxFeed.Text, ref this.infNcEdit_1.fFeedRate);
 			}
 			if (this.globFeatElm[this.infNcEdit_1.IndexPt2].sTitle.StartsWith("CIRCLE"))
 			{
-				if (Utils.IsStringNumeric(this.textBoxCoord_X2.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_X2.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_X2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbXe);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Y2.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Y2.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Y2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbYe);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Z2.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Z2.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Z2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbZe);
 				}
 			}
 			else
 			{
-				if (Utils.IsStringNumeric(this.textBoxCoord_X2.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_X2.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_X2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbX);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Y2.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Y2.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Y2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbY);
 				}
-				if (Utils.IsStringNumeric(this.textBoxCoord_Z2.Text, "Double", ref text))
+				if (Utils.IsStringNumeric(this.textBoxCoord_Z2.Text, "Double", ref sError))
 				{
 					Utils.New_Parse(this.textBoxCoord_Z2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbZ);
 				}
 			}
-			if (Utils.IsStringNumeric(this.textBoxVec_I2.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxVec_I2.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxVec_I2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbI);
 			}
-			if (Utils.IsStringNumeric(this.textBoxVec_J2.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxVec_J2.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxVec_J2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbJ);
 			}
-			if (Utils.IsStringNumeric(this.textBoxVec_K2.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxVec_K2.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxVec_K2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbK);
 			}
-			if (Utils.IsStringNumeric(this.textBoxAng_A2.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxAng_A2.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxAng_A2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbA);
 			}
-			if (Utils.IsStringNumeric(this.textBoxAng_B2.Text, "Double", ref text))
+			if (Utils.IsStringNumeric(this.textBoxAng_B2.Text, "Double", ref sError))
 			{
 				Utils.New_Parse(this.textBoxAng_B2.Text, ref this.globFeatElm[this.infNcEdit_1.IndexPt2].dbB);
 			}
-			if (Utils.IsStringNumeric(this.textBoxDist.Text, "Single", ref text))
+			if (Utils.IsStringNumeric(this.textBoxDist.Text, "Single", ref sError))
 			{
 				Utils.New_Parse(this.textBoxDist.Text, ref this.infNcEdit_1.fZclear);
 			}
-			if (Utils.IsStringNumeric(this.textBoxFeed.Text, "Single", ref text))
+			if (Utils.IsStringNumeric(this.textBoxFeed.Text, "Single", ref sError))
 			{
 				Utils.New_Parse(this.textBoxFeed.Text, ref this.infNcEdit_1.fFeedRate);
 			}
-			if (Utils.IsStringNumeric(this.textBoxFast2Feed.Text, "Single", ref text))
+			if (Utils.IsStringNumeric(this.textBoxFast2Feed.Text, "Single", ref sError))
 			{
 				Utils.New_Parse(this.textBoxFast2Feed.Text, ref this.infNcEdit_1.fFast2Feed);
 			}
@@ -454,15 +447,15 @@ namespace NcEdit_1
 			if (this.radioButton_PL_X.Checked)
 			{
 				this.globFeatElm[0].iClear_Dir = 1;
-				return text;
+				return sError;
 			}
 			if (this.radioButton_PL_Y.Checked)
 			{
 				this.globFeatElm[0].iClear_Dir = 2;
-				return text;
+				return sError;
 			}
 			this.globFeatElm[0].iClear_Dir = 3;
-			return text;
+			return sError;
 		}
 
 		public bool OutputDATA(ClassVar.FeatElments[] globFeatElmOut, ClassNcEdit_1.dataNcEdit_1 infNcEditOut_1)
@@ -537,13 +530,13 @@ namespace NcEdit_1
 
 		private void cmdOK_Click(object sender, EventArgs e)
 		{
-			string text = this.UpDate();
-			if (text != "")
+			string sError = this.UpDate();
+			if (sError != "")
 			{
-				MessageBox.Show(text, this.Text);
+				MessageBox.Show(sError, this.Text);
 				return;
 			}
-			this.bExit = (this.bReturn = true);
+			this.bExit = this.bReturn = true;
 			base.DialogResult = DialogResult.OK;
 		}
 
@@ -675,13 +668,11 @@ namespace NcEdit_1
 			this.lblModeEdit.Name = "lblModeEdit";
 			this.lblModeEdit.UseCompatibleTextRendering = true;
 			this.comboBoxModEdit.FormattingEnabled = true;
-			ComboBox.ObjectCollection items = this.comboBoxModEdit.Items;
-			object[] items2 = new object[]
+			this.comboBoxModEdit.Items.AddRange(new object[]
 			{
 				resources.GetString("comboBoxModEdit.Items"),
 				resources.GetString("comboBoxModEdit.Items1")
-			};
-			items.AddRange(items2);
+			});
 			resources.ApplyResources(this.comboBoxModEdit, "comboBoxModEdit");
 			this.comboBoxModEdit.Name = "comboBoxModEdit";
 			resources.ApplyResources(this.radioButtonMod_3, "radioButtonMod_3");
