@@ -15,7 +15,6 @@ namespace NcEdit_1 {
         internal int IndexPt2 = -1;
         public void InputDATA(LibraryCL.ClassVar.FeatElments[] globFeatElmIn, ClassNcEdit_1.dataNcEdit_1 infNcEditIn_3, double[] fDistIn) {
             int[] iReturn_3 = { -1, -1, 0, -1 };
-            Array.Resize(ref globFeatElm, globFeatElmIn.Length);
             globFeatElm = globFeatElmIn;
             infNcEdit_3 = infNcEditIn_3;
             fDist = fDistIn;
@@ -280,10 +279,8 @@ namespace NcEdit_1 {
             var FeatElmBuf = new LibraryCL.ClassVar.FeatElments[2];
 
             bool bRes = false;
-            bool bChg = false;
             int iCircle_s = 0;
             int i, k;
-            string[] sDatOut = { "", "", "", "" };
 
             i = IndexPt2 - 1;
             k = IndexPt1;
@@ -298,20 +295,16 @@ namespace NcEdit_1 {
             k = 0;
             while (i < IndexPt2) {
                 if (FeatElmRes[i].sTitle.StartsWith("CIRCLE")) {
-                    bChg = false;
                     iCircle_s = i;
-                    if (!bChg) {
-                        k = 1;
-                        FeatElmBuf[0] = new LibraryCL.ClassVar.FeatElments();
-                        FeatElmBuf[0].PreSet();
-                        ClassNcEdit_1.SetSelectPoint(FeatElmRes, i, FeatElmBuf[0]);
-                        bChg = true;
-                        FeatElmBuf[0].sTitle = "GOTO_FEED";
-                        FeatElmBuf[0].dbX = FeatElmRes[i].dbXe;
-                        FeatElmBuf[0].dbY = FeatElmRes[i].dbYe;
-                        FeatElmBuf[0].dbZ = FeatElmRes[i].dbZe;
-                        iCircle_s = i + 1;
-                    }
+                    k = 1;
+                    FeatElmBuf[0] = new LibraryCL.ClassVar.FeatElments();
+                    FeatElmBuf[0].PreSet();
+                    ClassNcEdit_1.SetSelectPoint(FeatElmRes, i, FeatElmBuf[0]);
+                    FeatElmBuf[0].sTitle = "GOTO_FEED";
+                    FeatElmBuf[0].dbX = FeatElmRes[i].dbXe;
+                    FeatElmBuf[0].dbY = FeatElmRes[i].dbYe;
+                    FeatElmBuf[0].dbZ = FeatElmRes[i].dbZe;
+                    iCircle_s = i + 1;
                     FeatElmBuf[k] = new LibraryCL.ClassVar.FeatElments();
                     FeatElmBuf[k].PreSet();
                     ClassNcEdit_1.SetSelectPoint(FeatElmRes, i, FeatElmBuf[k]);
@@ -328,9 +321,6 @@ namespace NcEdit_1 {
                     FeatElmBuf[k].dbCk *= -1.0;
                     ClassNcEdit_1.SetSelectPoint(FeatElmBuf, 0, globFeatElm[i]);
                     if (iCircle_s < IndexPt2) ClassNcEdit_1.SetSelectPoint(FeatElmBuf, 1, globFeatElm[iCircle_s]);
-                    sDatOut[0] = "Xl = " + globFeatElm[i].dbXl + " Yl = " + globFeatElm[i].dbYl + " Zl = " + globFeatElm[i].dbZl + " X  = " + globFeatElm[i].dbX + " Y  = " + globFeatElm[i].dbY + " Z  = " + globFeatElm[i].dbZ + " I=" + i;
-                    sDatOut[1] = "Xl = " + globFeatElm[iCircle_s].dbXl + " Yl = " + globFeatElm[iCircle_s].dbYl + " Zl = " + globFeatElm[iCircle_s].dbZl + " Xe = " + globFeatElm[iCircle_s].dbXe + " Ye = " + globFeatElm[iCircle_s].dbYe + " Ze = " + globFeatElm[iCircle_s].dbZe + " Ck = " + globFeatElm[iCircle_s].dbCk + " J=" + iCircle_s;
-                    sDatOut[2] = sDatOut[0] + "\n " + sDatOut[1];
                     i = iCircle_s;
                 } else {
                     ClassNcEdit_1.SetSelectPoint(FeatElmRes, i, globFeatElm[i]);
@@ -338,7 +328,6 @@ namespace NcEdit_1 {
                 bRes = true;
                 i++;
             }
-            FeatElmRes = null;
             infNcEdit_3.bReverse = false;
 
             return bRes;
