@@ -59,9 +59,7 @@ namespace NcEdit_1
 		}
 		public void InputDATA(LibraryCL.ClassVar.FeatElments[] globFeatElmIn, int IndexCurrentIn)
 		{
-			Array.Resize(ref globFeatElm, globFeatElmIn.Length + 1);
-
-			globFeatElm = (ClassVar.FeatElments[])globFeatElmIn;
+			globFeatElm = globFeatElmIn;
 			IndexCurrent = IndexCurrentIn;
 
 			switch (globFeatElmIn[0].sModeMach)
@@ -73,26 +71,26 @@ namespace NcEdit_1
 		}
 		private void SetDefault()
 		{
-			string s = "####0.0####";
+			string sArgs = "####0.0####";
 
 			groupBoxCurrPt.Text = "Selected Point ID = [" + IndexCurrent + "]";
 			if (globFeatElm[IndexCurrent].sTitle.StartsWith("CIRCLE"))
 			{
-				textBoxCoord_X.Text = (globFeatElm[IndexCurrent].dbXe).ToString(s);
-				textBoxCoord_Y.Text = (globFeatElm[IndexCurrent].dbYe).ToString(s);
-				textBoxCoord_Z.Text = (globFeatElm[IndexCurrent].dbZe).ToString(s);
+				textBoxCoord_X.Text = (globFeatElm[IndexCurrent].dbXe).ToString(sArgs);
+				textBoxCoord_Y.Text = (globFeatElm[IndexCurrent].dbYe).ToString(sArgs);
+				textBoxCoord_Z.Text = (globFeatElm[IndexCurrent].dbZe).ToString(sArgs);
 			}
 			else
 			{
-				textBoxCoord_X.Text = (globFeatElm[IndexCurrent].dbX).ToString(s);
-				textBoxCoord_Y.Text = (globFeatElm[IndexCurrent].dbY).ToString(s);
-				textBoxCoord_Z.Text = (globFeatElm[IndexCurrent].dbZ).ToString(s);
+				textBoxCoord_X.Text = (globFeatElm[IndexCurrent].dbX).ToString(sArgs);
+				textBoxCoord_Y.Text = (globFeatElm[IndexCurrent].dbY).ToString(sArgs);
+				textBoxCoord_Z.Text = (globFeatElm[IndexCurrent].dbZ).ToString(sArgs);
 			}
-			textBoxVec_I.Text = (globFeatElm[IndexCurrent].dbI).ToString(s);
-			textBoxVec_J.Text = (globFeatElm[IndexCurrent].dbJ).ToString(s);
-			textBoxVec_K.Text = (globFeatElm[IndexCurrent].dbK).ToString(s);
-			textBoxAng_A.Text = (globFeatElm[IndexCurrent].dbA).ToString(s);
-			textBoxAng_B.Text = (globFeatElm[IndexCurrent].dbB).ToString(s);
+			textBoxVec_I.Text = (globFeatElm[IndexCurrent].dbI).ToString(sArgs);
+			textBoxVec_J.Text = (globFeatElm[IndexCurrent].dbJ).ToString(sArgs);
+			textBoxVec_K.Text = (globFeatElm[IndexCurrent].dbK).ToString(sArgs);
+			textBoxAng_A.Text = (globFeatElm[IndexCurrent].dbA).ToString(sArgs);
+			textBoxAng_B.Text = (globFeatElm[IndexCurrent].dbB).ToString(sArgs);
 			if (globFeatElm[IndexCurrent].sTitle.StartsWith("CIRCLE"))
 			{
 				textBoxCenter_X.Enabled = true;
@@ -104,14 +102,14 @@ namespace NcEdit_1
 
 				textBoxRadius.Enabled = true;
 
-				textBoxCenter_X.Text = (globFeatElm[IndexCurrent].dbCx).ToString(s);
-				textBoxCenter_Y.Text = (globFeatElm[IndexCurrent].dbCy).ToString(s);
-				textBoxCenter_Z.Text = (globFeatElm[IndexCurrent].dbCz).ToString(s);
-				textBoxVec_Ic.Text = (globFeatElm[IndexCurrent].dbCi).ToString(s);
-				textBoxVec_Jc.Text = (globFeatElm[IndexCurrent].dbCj).ToString(s);
-				textBoxVec_Kc.Text = (globFeatElm[IndexCurrent].dbCk).ToString(s);
+				textBoxCenter_X.Text = (globFeatElm[IndexCurrent].dbCx).ToString(sArgs);
+				textBoxCenter_Y.Text = (globFeatElm[IndexCurrent].dbCy).ToString(sArgs);
+				textBoxCenter_Z.Text = (globFeatElm[IndexCurrent].dbCz).ToString(sArgs);
+				textBoxVec_Ic.Text = (globFeatElm[IndexCurrent].dbCi).ToString(sArgs);
+				textBoxVec_Jc.Text = (globFeatElm[IndexCurrent].dbCj).ToString(sArgs);
+				textBoxVec_Kc.Text = (globFeatElm[IndexCurrent].dbCk).ToString(sArgs);
 
-				textBoxRadius.Text = (globFeatElm[IndexCurrent].dbR).ToString(s);
+				textBoxRadius.Text = (globFeatElm[IndexCurrent].dbR).ToString(sArgs);
 
 			}
 			else
@@ -129,15 +127,14 @@ namespace NcEdit_1
 		public bool OutputDATA(LibraryCL.ClassVar.FeatElments[] globFeatElmOut)
 		{
 			globFeatElmOut = globFeatElm;
-			globFeatElmOut = null;
 			return true;
 		}
 		private void cmdOK_Click(System.Object sender, System.EventArgs e)
 		{
-			string s = UpDate();
-			if (s != "")
+			string sError = UpDate();
+			if (sError != "")
 			{
-				MessageBox.Show(s, this.Text);
+				MessageBox.Show(sError, this.Text);
 				return;
 			}
 			bExit = bReturn = true;
@@ -147,39 +144,38 @@ namespace NcEdit_1
 		{
 			bReturn = false;
 			bExit = true;
-			return;
 		}
 		private string UpDate()
 		{
-			string s = "";
+			string sError = "";
 			if (globFeatElm[IndexCurrent].sTitle.StartsWith("CIRCLE"))
 			{
-				if (Utils.IsStringNumeric(textBoxCoord_X.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCoord_X.Text, ref globFeatElm[IndexCurrent].dbXe); }
-				if (Utils.IsStringNumeric(textBoxCoord_Y.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCoord_Y.Text, ref globFeatElm[IndexCurrent].dbYe); }
-				if (Utils.IsStringNumeric(textBoxCoord_Z.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCoord_Z.Text, ref globFeatElm[IndexCurrent].dbZe); }
+				if (Utils.IsStringNumeric(textBoxCoord_X.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCoord_X.Text, ref globFeatElm[IndexCurrent].dbXe); }
+				if (Utils.IsStringNumeric(textBoxCoord_Y.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCoord_Y.Text, ref globFeatElm[IndexCurrent].dbYe); }
+				if (Utils.IsStringNumeric(textBoxCoord_Z.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCoord_Z.Text, ref globFeatElm[IndexCurrent].dbZe); }
 			}
 			else
 			{
-				if (Utils.IsStringNumeric(textBoxCoord_X.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCoord_X.Text, ref globFeatElm[IndexCurrent].dbX); }
-				if (Utils.IsStringNumeric(textBoxCoord_Y.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCoord_Y.Text, ref globFeatElm[IndexCurrent].dbY); }
-				if (Utils.IsStringNumeric(textBoxCoord_Z.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCoord_Z.Text, ref globFeatElm[IndexCurrent].dbZ); }
+				if (Utils.IsStringNumeric(textBoxCoord_X.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCoord_X.Text, ref globFeatElm[IndexCurrent].dbX); }
+				if (Utils.IsStringNumeric(textBoxCoord_Y.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCoord_Y.Text, ref globFeatElm[IndexCurrent].dbY); }
+				if (Utils.IsStringNumeric(textBoxCoord_Z.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCoord_Z.Text, ref globFeatElm[IndexCurrent].dbZ); }
 			}
-			if (Utils.IsStringNumeric(textBoxVec_I.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxVec_I.Text, ref globFeatElm[IndexCurrent].dbI); }
-			if (Utils.IsStringNumeric(textBoxVec_J.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxVec_J.Text, ref globFeatElm[IndexCurrent].dbJ); }
-			if (Utils.IsStringNumeric(textBoxVec_K.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxVec_K.Text, ref globFeatElm[IndexCurrent].dbK); }
-			if (Utils.IsStringNumeric(textBoxAng_A.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxAng_A.Text, ref globFeatElm[IndexCurrent].dbA); }
-			if (Utils.IsStringNumeric(textBoxAng_B.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxAng_B.Text, ref globFeatElm[IndexCurrent].dbB); }
+			if (Utils.IsStringNumeric(textBoxVec_I.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxVec_I.Text, ref globFeatElm[IndexCurrent].dbI); }
+			if (Utils.IsStringNumeric(textBoxVec_J.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxVec_J.Text, ref globFeatElm[IndexCurrent].dbJ); }
+			if (Utils.IsStringNumeric(textBoxVec_K.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxVec_K.Text, ref globFeatElm[IndexCurrent].dbK); }
+			if (Utils.IsStringNumeric(textBoxAng_A.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxAng_A.Text, ref globFeatElm[IndexCurrent].dbA); }
+			if (Utils.IsStringNumeric(textBoxAng_B.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxAng_B.Text, ref globFeatElm[IndexCurrent].dbB); }
 			if (globFeatElm[IndexCurrent].sTitle.StartsWith("CIRCLE"))
 			{
-				if (Utils.IsStringNumeric(textBoxCenter_X.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCenter_X.Text, ref globFeatElm[IndexCurrent].dbCx); }
-				if (Utils.IsStringNumeric(textBoxCenter_Y.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCenter_Y.Text, ref globFeatElm[IndexCurrent].dbCy); }
-				if (Utils.IsStringNumeric(textBoxCenter_Z.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxCenter_Z.Text, ref globFeatElm[IndexCurrent].dbCz); }
-				if (Utils.IsStringNumeric(textBoxVec_Ic.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxVec_Ic.Text, ref globFeatElm[IndexCurrent].dbCi); }
-				if (Utils.IsStringNumeric(textBoxVec_Jc.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxVec_Jc.Text, ref globFeatElm[IndexCurrent].dbCj); }
-				if (Utils.IsStringNumeric(textBoxVec_Kc.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxVec_Kc.Text, ref globFeatElm[IndexCurrent].dbCk); }
-				if (Utils.IsStringNumeric(textBoxRadius.Text, "Double", ref s) == true) { Utils.New_Parse(textBoxRadius.Text, ref globFeatElm[IndexCurrent].dbR); }
+				if (Utils.IsStringNumeric(textBoxCenter_X.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCenter_X.Text, ref globFeatElm[IndexCurrent].dbCx); }
+				if (Utils.IsStringNumeric(textBoxCenter_Y.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCenter_Y.Text, ref globFeatElm[IndexCurrent].dbCy); }
+				if (Utils.IsStringNumeric(textBoxCenter_Z.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxCenter_Z.Text, ref globFeatElm[IndexCurrent].dbCz); }
+				if (Utils.IsStringNumeric(textBoxVec_Ic.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxVec_Ic.Text, ref globFeatElm[IndexCurrent].dbCi); }
+				if (Utils.IsStringNumeric(textBoxVec_Jc.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxVec_Jc.Text, ref globFeatElm[IndexCurrent].dbCj); }
+				if (Utils.IsStringNumeric(textBoxVec_Kc.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxVec_Kc.Text, ref globFeatElm[IndexCurrent].dbCk); }
+				if (Utils.IsStringNumeric(textBoxRadius.Text, "Double", ref sError) == true) { Utils.New_Parse(textBoxRadius.Text, ref globFeatElm[IndexCurrent].dbR); }
 			}
-			return s;
+			return sError;
 		}
 
 		protected override void Dispose(bool disposing)
