@@ -73,8 +73,8 @@ namespace NcEdit_1 {
 		public TextBox textBoxRadius;
 		internal Label lblRadius;
 		private ImageList imageListPin;
-		internal int IndexPt1 = (-1);
-		internal int IndexPt2 = (-1);
+		internal int IndexPt1 = -1;
+		internal int IndexPt2 = -1;
 		internal GroupBox groupBoxMod;
 		private RadioButton radioButton_3;
 		private RadioButton radioButton_2;
@@ -185,10 +185,8 @@ namespace NcEdit_1 {
 			textBoxAng_A2.Text = globFeatElm[infNcVerify.IndexPt2].dbA.ToString("#,####0.0000");
 			textBoxAng_B2.Text = globFeatElm[infNcVerify.IndexPt2].dbB.ToString("#,####0.0000");
 			if (bRepeat == true) {
-				bRepeat = true;
 				panelPin.BackgroundImage = Properties.Resources.pin_2;
 			} else {
-				bRepeat = false;
 				panelPin.BackgroundImage = Properties.Resources.pin_1;
 			}
 			switch (iModePt) {
