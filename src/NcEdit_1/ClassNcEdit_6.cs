@@ -118,12 +118,12 @@ namespace NcEdit_1
 
 	        bool[] bInsert = new bool[3];
 
-            int[] Lead_Index=new int[10]; //InPt, InMi, InIndex, InPt2, InMi2, InIndex2, 
+            int[] iLeadIn=new int[10]; //InPt, InMi, InIndex, InPt2, InMi2, InIndex2, 
                                           //OutPt, OutMi, OutIndex, OutPt2, OutMi2, OutIndex2;
-            int[] Lead_In_Out = new int[10];
+            int[] iLeadOut = new int[10];
 
-            ClassVar.FeatElments[] fLeadIn    = new ClassVar.FeatElments[2];
-            ClassVar.FeatElments[] fLeadOut   = new ClassVar.FeatElments[2];
+            ClassVar.FeatElments[] globTempLeadIn    = new ClassVar.FeatElments[2];
+            ClassVar.FeatElments[] globTempLeadOut   = new ClassVar.FeatElments[2];
             ClassVar.FeatElments[] gFeatElmNew= new ClassVar.FeatElments[2];
 
 	        for (int iLoop = IndexStart; iLoop <= IndexEnd; iLoop++)
@@ -136,14 +136,14 @@ namespace NcEdit_1
 		        if (infNcEdit_1.iLeadInOut > 0)
 		        {
 			        bInsert[1]   = true;
-			        Lead_In_Out[0]  = IndexEnd;
-			        Lead_In_Out[1]  = IndexEnd+1;
-			        Lead_In_Out[3]  = IndexEnd;
-			        globFeatElm[Lead_In_Out[3]].bDel = false;
-			        CalcMath.makeLeadOut(false, Lead_In_Out[3], infNcEdit_1,
-                                         ref Lead_In_Out[2], ref globFeatElm, ref fLeadOut);
+			        iLeadOut[0]  = IndexEnd;
+			        iLeadOut[1]  = IndexEnd+1;
+			        iLeadOut[3]  = IndexEnd;
+			        globFeatElm[iLeadOut[3]].bDel = false;
+			        CalcMath.makeLeadOut(false, iLeadOut[3], infNcEdit_1,
+                                         ref iLeadOut[2], ref globFeatElm, ref globTempLeadOut);
 			        globFeatElm[IndexStart].bDel = false;
-			        globFeatElm[Lead_In_Out[0]].dbZ = globFeatElm[0].dbZ;
+			        globFeatElm[iLeadOut[0]].dbZ = globFeatElm[0].dbZ;
 		        }
 	        }
 	        else
@@ -151,11 +151,11 @@ namespace NcEdit_1
 		        if (infNcEdit_1.iLeadInOut > 0)
 		        {
 			        bInsert[0]   = true;
-			        Lead_Index[0]  = IndexStart;
-			        Lead_Index[1]  = IndexStart + 1;
-			        Lead_Index[3]  = IndexStart;
-			        CalcMath.makeLeadIn(false, Lead_Index[3], infNcEdit_1,
-                                        ref Lead_Index[2], ref globFeatElm, ref fLeadIn);
+			        iLeadIn[0]  = IndexStart;
+			        iLeadIn[1]  = IndexStart + 1;
+			        iLeadIn[3]  = IndexStart;
+			        CalcMath.makeLeadIn(false, iLeadIn[3], infNcEdit_1,
+                                        ref iLeadIn[2], ref globFeatElm, ref globTempLeadIn);
 			        globFeatElm[IndexStart].bDel = true;
 			        globFeatElm[IndexStart].dbZ  = globFeatElm[0].dbZ;
 		        }
@@ -171,23 +171,23 @@ namespace NcEdit_1
 	        if (bInsert[0] && bInsert[1])
 	        {		// Both true insert Leadin and leadout.
                     gFeatElmNew = globFeatElm;
-                    bResOk = ClassNcEdit_1.insertLeadInOut2Main (0, Lead_Index, Lead_In_Out, 
-                                                                    fLeadIn, fLeadOut, ref gFeatElmNew);
+                    bResOk = ClassNcEdit_1.insertLeadInOut2Main (0, iLeadIn, iLeadOut, 
+                                                                    globTempLeadIn, globTempLeadOut, ref gFeatElmNew);
 	        }
 	        else if (bInsert[0] && !(bInsert[1]))
 	        {		// Just insert leadin only
 		            gFeatElmNew = globFeatElm;
-		            Lead_Index[0]=IndexStart-1;
-		            Lead_Index[1]=IndexStart;
-		            bResOk = ClassNcEdit_1.insertLeadInOut2Main(1, Lead_Index, Lead_In_Out, 
-                                                                   fLeadIn, fLeadOut, ref gFeatElmNew);
+		            iLeadIn[0]=IndexStart-1;
+		            iLeadIn[1]=IndexStart;
+		            bResOk = ClassNcEdit_1.insertLeadInOut2Main(1, iLeadIn, iLeadOut, 
+                                                                   globTempLeadIn, globTempLeadOut, ref gFeatElmNew);
 	        }
 	        else if (!bInsert[0] && bInsert[1])
 	        {
 		        //insert leadout only
                 gFeatElmNew = globFeatElm;
-                bResOk = ClassNcEdit_1.insertLeadInOut2Main(2, Lead_Index, Lead_In_Out, 
-                                                               fLeadIn, fLeadOut, ref gFeatElmNew);
+                bResOk = ClassNcEdit_1.insertLeadInOut2Main(2, iLeadIn, iLeadOut, 
+                                                               globTempLeadIn, globTempLeadOut, ref gFeatElmNew);
 	        }
 	        if (bResOk && gFeatElmNew[0].Index > 0)
 	        {
