@@ -396,7 +396,7 @@ namespace NcEdit_1
                 //
                 // Clearent_Change
                 //
-                changeClearenc(Opt,
+                changeClearance(Opt,
                                  globFeatElm[0].iClear_Dir,
                                  infNcEdit_1.fZclear,
                                  ref globTemp[IndexPtr]);
@@ -1429,7 +1429,7 @@ namespace NcEdit_1
             IndexCurr = IndexElm;
         }
 
-        private static void changeClearenc(int Opt,
+        private static void changeClearance(int Opt,
                                             int iClear_Dir,
                                             float fZclear,
                                              ref FeatElments globTemp)
@@ -1439,19 +1439,19 @@ namespace NcEdit_1
                 case 1:
                     if (globTemp.sTitle == "CIRCLE")
                     {
-                        changeClearenc_Circle_Dir_X(fZclear,
+                        changeClearance_Circle_Dir_X(fZclear,
                                                      ref globTemp);
                     }
                     else
                     {
                         if (globTemp.sTitle == "CYCLE_DRILL")
                         {
-                            changeClearenc_Cycle_Dir_X(fZclear,
+                            changeClearance_Cycle_Dir_X(fZclear,
                                                         ref globTemp);
                         }
                         else
                         {
-                            changeClearenc_Linear_Dir_X(fZclear,
+                            changeClearance_Linear_Dir_X(fZclear,
                                                          ref globTemp);
                         }
                     }
@@ -1459,19 +1459,19 @@ namespace NcEdit_1
                 case 2:
                     if (globTemp.sTitle == "CIRCLE")
                     {
-                        changeClearenc_Circle_Dir_Y(fZclear,
+                        changeClearance_Circle_Dir_Y(fZclear,
                                                     ref globTemp);
                     }
                     else
                     {
                         if (globTemp.sTitle == "CYCLE_DRILL")
                         {
-                            changeClearenc_Cycle_Dir_Y(fZclear,
+                            changeClearance_Cycle_Dir_Y(fZclear,
                                                         ref globTemp);
                         }
                         else
                         {
-                            changeClearenc_Linear_Dir_Y(fZclear,
+                            changeClearance_Linear_Dir_Y(fZclear,
                                                         ref globTemp);
                         }
                     }
@@ -1479,7 +1479,7 @@ namespace NcEdit_1
                 default:
                     if (globTemp.sTitle == "CIRCLE")
                     {
-                        changeClearenc_Circle_Dir_Z(Opt,
+                        changeClearance_Circle_Dir_Z(Opt,
                                                     fZclear,
                                                     ref globTemp);
                     }
@@ -1487,13 +1487,13 @@ namespace NcEdit_1
                     {
                         if (globTemp.sTitle == "CYCLE_DRILL")
                         {
-                            changeClearenc_Cycle_Dir_Z(Opt,
+                            changeClearance_Cycle_Dir_Z(Opt,
                                                        fZclear,
                                                        ref globTemp);
                         }
                         else
                         {
-                            changeClearenc_Linear_Dir_Z(Opt,
+                            changeClearance_Linear_Dir_Z(Opt,
                                                         fZclear,
                                                         ref globTemp);
                         }
@@ -1501,7 +1501,7 @@ namespace NcEdit_1
                     break;
             }
         }
-        private static void changeClearenc_Circle_Dir_X(float fZclear,
+        private static void changeClearance_Circle_Dir_X(float fZclear,
                                                          ref FeatElments globTemp)
         {
             globTemp.dbCx = globTemp.dbCx + fZclear;
@@ -1510,7 +1510,7 @@ namespace NcEdit_1
             globTemp.dbXe = globTemp.dbXe + fZclear;
             globTemp.dbXt = globTemp.dbXt + fZclear;
         }
-        private static void changeClearenc_Circle_Dir_Y(float fZclear,
+        private static void changeClearance_Circle_Dir_Y(float fZclear,
                                                          ref FeatElments globTemp)
         {
             globTemp.dbCy = globTemp.dbCy + fZclear;
@@ -1519,7 +1519,7 @@ namespace NcEdit_1
             globTemp.dbYe = globTemp.dbYe + fZclear;
             globTemp.dbYt = globTemp.dbYt + fZclear;
         }
-        private static void changeClearenc_Circle_Dir_Z(int Opt,
+        private static void changeClearance_Circle_Dir_Z(int Opt,
                                                          float fZclear,
                                                          ref FeatElments globTemp)
         {
@@ -1541,21 +1541,21 @@ namespace NcEdit_1
                 globTemp.dbZt = fZclear;
             }
         }
-        private static void changeClearenc_Cycle_Dir_X(float fZclear,
+        private static void changeClearance_Cycle_Dir_X(float fZclear,
                                                         ref FeatElments globTemp)
         {
             globTemp.dbX = globTemp.dbX + fZclear;
             globTemp.dbXd = globTemp.dbXd + fZclear;
             globTemp.dbXt = globTemp.dbXt + fZclear;
         }
-        private static void changeClearenc_Cycle_Dir_Y(float fZclear,
+        private static void changeClearance_Cycle_Dir_Y(float fZclear,
                                                         ref FeatElments globTemp)
         {
             globTemp.dbY = globTemp.dbY + fZclear;
             globTemp.dbYd = globTemp.dbYd + fZclear;
             globTemp.dbYt = globTemp.dbYt + fZclear;
         }
-        private static void changeClearenc_Cycle_Dir_Z(int Opt,
+        private static void changeClearance_Cycle_Dir_Z(int Opt,
                                                        float fZclear,
                                                        ref FeatElments globTemp)
         {
@@ -1572,19 +1572,19 @@ namespace NcEdit_1
                 globTemp.dbZt = fZclear;
             }
         }
-        private static void changeClearenc_Linear_Dir_X(float fZclear,
+        private static void changeClearance_Linear_Dir_X(float fZclear,
                                                          ref FeatElments globTemp)
         {
             globTemp.dbX = globTemp.dbX + fZclear;
             globTemp.dbXt = globTemp.dbXt + fZclear;
         }
-        private static void changeClearenc_Linear_Dir_Y(float fZclear,
+        private static void changeClearance_Linear_Dir_Y(float fZclear,
                                                          ref FeatElments globTemp)
         {
             globTemp.dbY = globTemp.dbY + fZclear;
             globTemp.dbYt = globTemp.dbYt + fZclear;
         }
-        private static void changeClearenc_Linear_Dir_Z(int Opt,
+        private static void changeClearance_Linear_Dir_Z(int Opt,
                                                          float fZclear,
                                                          ref FeatElments globTemp)
         {
