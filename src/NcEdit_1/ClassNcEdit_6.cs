@@ -32,8 +32,8 @@ namespace NcEdit_1
         public static double GetBox_Var(TextBox textBox_Var)
         {
             Double dRes = 0;
-            string sVal = textBox_Var.Text;
-            if (Utils.IsStringNumeric(textBox_Var.Text, "Double", ref sVal)) Utils.New_Parse(textBox_Var.Text, ref dRes);
+            string sError = "";
+            if (Utils.IsStringNumeric(textBox_Var.Text, "Double", ref sError)) Utils.New_Parse(textBox_Var.Text, ref dRes);
             return dRes;
         }
 
@@ -42,11 +42,11 @@ namespace NcEdit_1
                                          int IndexOpt, int IndexStart, int IndexSelectPt, int IndexEndpt, string sVal, bool bTrimClear, string textBoxTRIM_Z)
         {
             bool bOk = true;
-            string sVal2 = sVal;
+            string sError = "";
             Double dVal = 0;
             Double dClear = 0;
             Utils.New_Parse(textBoxTRIM_Z, ref dClear);
-            if (Utils.IsStringNumeric(sVal, "Double", ref sVal2)) Utils.New_Parse(sVal, ref dVal);
+            if (Utils.IsStringNumeric(sVal, "Double", ref sError)) Utils.New_Parse(sVal, ref dVal);
             switch (IndexOpt)
             {
                 case 1: // Trim up to the selected point
